@@ -242,6 +242,12 @@ public class live_manue : MonoBehaviour {
 						Application.OpenURL("https://play.google.com/store/apps/developer?id=SelbeZa&hl=en");
 						audio.PlayOneShot(onbuttonclick);
 				}
+
+				if(GUI.Button(helpose,"",help))
+				{
+						helpdialog=true;
+						audio.PlayOneShot(onbuttonclick);
+				}
 				
 				if(IsSound==true)
 				{
