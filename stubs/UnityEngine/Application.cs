@@ -22,12 +22,12 @@ namespace UnityEngine
 	{
 		public static float Clamp01(float value)
 		{
-			return value < 0 ? 0 : value > 1 ? 1 : value;
+			return Math.Clamp(value, 0, 1);
 		}
 
 		public static int Min(int a, int b)
 		{
-			return a < b ? a : b;
+			return Math.Min(a, b);
 		}
 	}
 
