@@ -184,9 +184,7 @@ public class live_manue : MonoBehaviour {
 		level6Texture.normal.background =(Texture2D)Resources.Load("LevelsMenu/level Normal");
 		level6Texture.hover.background =(Texture2D)Resources.Load("LevelsMenu/level Hover");
 		level6Texture.active.background =(Texture2D)Resources.Load("LevelsMenu/Level");
-		// Every saved key is wiped each time the menu starts. Only level 1 is then marked
-		// unlocked, so unlocks from earlier sessions do not survive a return to this menu.
-		PlayerPrefs.DeleteAll();
+		// Level 1 is always unlocked; unlocks and high scores from earlier sessions are kept.
 		PlayerPrefs.SetInt("LockedLevel1",1);
 		
 		PlayerPrefs.Save();

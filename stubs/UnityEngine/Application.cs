@@ -68,11 +68,6 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
-		public static void DeleteAll()
-		{
-			ints.Clear();
-		}
-
 		public static void SetInt(string key, int value)
 		{
 			ints[key] = value;

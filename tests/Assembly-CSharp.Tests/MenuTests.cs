@@ -11,7 +11,7 @@ public class MenuTests
 	public MenuTests()
 	{
 		Screen.SetResolution(800, 480, true);
-		// An unlock from an earlier session, which Start wipes.
+		// An unlock from an earlier session, which Start keeps.
 		PlayerPrefs.SetInt("LockedLevel3", 1);
 		menu = MainMenu.CreateMenu();
 	}
@@ -39,9 +39,9 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void StartUnlocksOnlyLevelOneAndSelectsIt()
+	public void StartUnlocksLevelOneKeepsEarlierUnlocksAndSelectsLevelOne()
 	{
-		Assert.Equal(0, PlayerPrefs.GetInt("LockedLevel3"));
+		Assert.Equal(1, PlayerPrefs.GetInt("LockedLevel3"));
 		Assert.Equal(1, PlayerPrefs.GetInt("LockedLevel1"));
 		Assert.Equal(1, menu.ISlevel);
 		Assert.Same(menu.imagearray[1], menu.selectedImage);
