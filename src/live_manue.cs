@@ -366,10 +366,10 @@ public class live_manue : MonoBehaviour {
 		if(GUI.Button(rect,"",lvltextur))
 				{	
 						audio.PlayOneShot(onbuttonclick);
-						isLoadingLevel= true;
 						ISlevel=level;
 						if(!isLocked)
 						{
+								isLoadingLevel= true;
 								print("unlock");
 								// Preview images are indexed by level number, and index 0 is the
 								// locked preview. With levels 1 to 4, imagearray needs at least 5
@@ -423,6 +423,7 @@ public class live_manue : MonoBehaviour {
 
 				public IEnumerator	Load()
 				{
+						isLoadingLevel=false;
 						Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
 						Handheld.StartActivityIndicator();
 						

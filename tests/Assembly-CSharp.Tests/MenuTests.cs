@@ -110,9 +110,11 @@ public class MenuTests
 		Assert.Equal(2, menu.ISlevel);
 		Assert.Same(menu.imagearray[0], menu.selectedImage);
 		Assert.DoesNotContain("LoadLevel", locked);
+		Assert.DoesNotContain("StartActivityIndicator", locked);
 
 		Application.LoadLevel(0);
-		Frames("click 200 150");
+		// The activity indicator starts once, on the pass after the click.
+		Assert.Equal(2, Frames("click 200 150", "", "").Split("StartActivityIndicator").Length);
 		Assert.Equal(1, menu.ISlevel);
 		Assert.Same(menu.imagearray[1], menu.selectedImage);
 		Assert.Equal(1, Application.loadedLevel);
