@@ -143,8 +143,8 @@ public class live_manue : MonoBehaviour {
 		// 800 by 480 is the whole reference layout, so the background fills the screen.
 		backgroundScreenPos1 = new Rect(0, 0,GetWidth(800), GetHeight(480));
 		playPos =  new Rect(GetWidth(10), GetHeight(280),GetWidth(150),GetHeight(150));
-		startPos = new Rect(GetWidth(40), GetHeight(245),GetWidth(Screen.width/ 3.5f),GetHeight(70));
-		morePos =  new Rect(GetWidth(40), GetHeight(305),GetWidth(Screen.width/ 3.5f),GetHeight(70));
+		startPos = new Rect(GetWidth(40), GetHeight(245),GetWidth(800/ 3.5f),GetHeight(70));
+		morePos =  new Rect(GetWidth(40), GetHeight(305),GetWidth(800/ 3.5f),GetHeight(70));
 		titlePos =  new Rect(0,0,Screen.width,Screen.height);
 		leftPos=new Rect(GetWidth(5), GetHeight(250), GetWidth(100),GetHeight(300));
 		rightPos=new Rect(GetWidth(680), GetHeight(250), GetWidth(100),GetHeight(300));
