@@ -227,7 +227,7 @@ public class live_manue : MonoBehaviour {
 				if(GUI.Button(startPos,"",startStyle))
 				{
 						levelshow=true;
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 				}
 
 				if(GUI.Button(sharepos,"",sharebtn))
@@ -238,13 +238,13 @@ public class live_manue : MonoBehaviour {
 				if(GUI.Button(morePos,"",moreStyle))
 				{
 						Application.OpenURL("https://play.google.com/store/apps/developer?id=SelbeZa&hl=en");
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 				}
 
 				if(GUI.Button(helpose,"",help))
 				{
 						helpdialog=true;
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 				}
 				
 				if(IsSound==true)
@@ -280,12 +280,12 @@ public class live_manue : MonoBehaviour {
 				if(GUI.Button(new Rect(GetWidth(230),GetHeight(280),GetWidth(80),GetHeight(80)),"",yes))
 				{
 						Application.Quit();
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 				}
 				if(GUI.Button(new Rect(GetWidth(510),GetHeight(280),GetWidth(80),GetHeight(80)),"",no))
 				{
 						Isdialog=false;
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 		}
 
 
@@ -319,7 +319,7 @@ public class live_manue : MonoBehaviour {
 				if(GUI.Button(backPos1,"",backStyle1))
 				{
 						levelshow=false;
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 				}
 				
 
@@ -365,7 +365,7 @@ public class live_manue : MonoBehaviour {
 				int b=(int)rect.height;
 		if(GUI.Button(rect,"",lvltextur))
 				{	
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 						ISlevel=level;
 						if(!isLocked)
 						{
@@ -459,7 +459,7 @@ public class live_manue : MonoBehaviour {
 				if(GUI.Button(backPos1,"",backStyle1))
 				{
 						levelshow=false;
-						audio.PlayOneShot(onbuttonclick);
+						if(IsSound)audio.PlayOneShot(onbuttonclick);
 						
 
 				}
