@@ -355,14 +355,11 @@ public class live_manue : MonoBehaviour {
 		
 		public void createLevelItem(int level, float x, float y, float w, float h, GUIStyle lvltextur,string name)
 		{
-				int highScore = PlayerPrefs.GetInt("level"+level);
 				// PlayerPrefs.GetInt returns 0 for a missing key, so any level whose "LockedLevel"
 				// key was never set counts as locked.
 				if(PlayerPrefs.GetInt("LockedLevel"+level) == 0)isLocked=true; else isLocked=false;
 
 				Rect rect=new Rect(x,y,w,h);
-				int a=(int)rect.width;
-				int b=(int)rect.height;
 		if(GUI.Button(rect,"",lvltextur))
 				{	
 						if(IsSound)audio.PlayOneShot(onbuttonclick);
