@@ -297,8 +297,8 @@ public class live_manue : MonoBehaviour {
 	public int GetHeight(float value)
 		{
 				
-				float temp=(value*100)/480;
-				return (int)((Screen.height*temp)/100);
+				float percent=(value*100)/480;
+				return (int)((Screen.height*percent)/100);
 		}
 		/// <summary>
 		/// Same scaling for x against an 800-wide reference. For example, GetWidth(150) on a
@@ -306,8 +306,8 @@ public class live_manue : MonoBehaviour {
 		/// </summary>
 		public int GetWidth(float value)
 		{
-				float temp=(value*100)/800;
-				return (int)((Screen.width*temp)/100);
+				float percent=(value*100)/800;
+				return (int)((Screen.width*percent)/100);
 		}
 	public void MapMenu()
 	{
